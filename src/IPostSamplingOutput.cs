@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+using Agilent.B1500.DataModels;
+
+namespace Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface
+{
+    /// <summary>
+    /// A descriptor of what is output after sampling.
+    /// </summary>
+    public interface IPostSamplingOutput : IDescriptor
+    {
+    }
+}
