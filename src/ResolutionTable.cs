@@ -48,7 +48,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface
         {
             // When the first boundary is non-negative the table is treated as symmetric, and
             // magnitude is used for the lookup.
-            if ( table.Length > 0 && table[0][0] >= 0.0 )
+            if ( table.Length > 0 && table[0][BoundaryIndex] >= 0.0 )
             {
                 value = Math.Abs( value );
             }
