@@ -144,10 +144,9 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface
         /// <exclude/>
         public override string ToString( )
         {
-            double val = Value;
             int digits = SignificantDigits;
             int roundedDigits;
-            val = DecimalConverter.Round( val, digits, out roundedDigits );
+            double val = DecimalConverter.Round( Value, digits, out roundedDigits );
             return DecimalConverter.ConvertToString( val, digits, roundedDigits );
         }
 
