@@ -116,7 +116,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface
             try
             {
                 IQualifiedDouble x = ( IQualifiedDouble )obj;
-                // Compares only Value; a null argument sorts after this instance.
+                // Compares only Value; a null argument sorts before this instance.
                 return x == null ? 1 : Value.CompareTo( x.Value );
             }
             catch ( InvalidCastException )
